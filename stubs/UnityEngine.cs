@@ -47,7 +47,6 @@ public class GUIStyle { public TextAnchor alignment; public int fontSize; }
 public class GUISkin { public GUIStyle GetStyle(string name) => new(); }
 
 public static class Physics2D {
-	// Hits the first BoxCollider2D on a layer in the mask whose box holds the line's end.
 	public static RaycastHit2D Linecast(Vector2 start, Vector2 end, int layerMask) => new(GameObject.live.ConvertAll(g => g.GetComponent<BoxCollider2D>()).Find(b => b != null && (layerMask & 1 << b.gameObject.layer) != 0
 		&& Math.Abs(end.x - b.transform.position.x) <= b.size.x / 2 && Math.Abs(end.y - b.transform.position.y) <= b.size.y / 2));
 }

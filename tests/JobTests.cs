@@ -15,7 +15,9 @@ public class JobTests {
 		platform.layer = 8;
 		Play("d ");
 		Assert.Equal(0, player.transform.rotation.y);
-		Assert.Equal("0 (-5, 0) 0 (0, 0) 0 (5, 0) 0 (0, 15) ", screen.ToString());
+		player.GetComponent<Rigidbody2D>().velocity = new();
+		Play(" ");
+		Assert.Equal("0 (-5, 0) 0 (0, 0) 0 (5, 0) 0 (0, 15) 0 (0, 0) ", screen.ToString());
 	}
 
 	[Fact]

@@ -51,6 +51,7 @@ public class Player : MonoBehaviour
 				_anim.SetBool ("Jump", true);
 				_myRigidbody.velocity = new Vector2 (_myRigidbody.velocity.x, 15);
 				_canJump = false;
+				return;
 			}
 
 			Debug.DrawLine (startPos.position, endPos.position);
